@@ -1,0 +1,171 @@
+namespace iServerExpress
+{
+    public class DailyInOut
+    {
+        private string _id = "";
+        private string _iddisplay = "";
+        private string _name = "";
+        private string _nameDisplay = "";
+        private string _date = "";
+        private string _firstin = "";
+        private string _TerminalIN = "";
+        private string _lastout = "";
+        private string _TerminalOUT = "";
+        private string _othername = "";
+        private string _dept = "";
+
+
+        public string ID
+        {
+            get
+            {
+                if (_id == null || _id == " " || _id == "") return "";
+                return _id;
+            }
+            set
+            {
+                _id = value;
+            }
+
+        }
+
+        public string IDDisplay
+        {
+            get
+            {
+                if (_iddisplay == null || _iddisplay == " " || _iddisplay == "") return "";
+                return _iddisplay;
+            }
+            set
+            {
+                _iddisplay = value;
+            }
+
+        }
+
+        public string Name
+        {
+            get
+            {
+                if (_name == null || _name == " " || _name == "") return "";
+                return _name;
+            }
+            set
+            {
+                _name = value;
+            }
+        }
+
+        public string NameDisplay
+        {
+            get
+            {
+                if (_nameDisplay == null || _nameDisplay == " " || _nameDisplay == "") return "";
+                return _nameDisplay;
+            }
+            set
+            {
+                _nameDisplay = value;
+            }
+
+        }
+        public string Date
+        {
+            get
+            {
+                if (_date == null || _date == "") return "---";
+                return _date;
+            }
+            set
+            {
+                _date = value;
+            }
+        }
+
+        public string FirstIn
+        {
+            get
+            {
+                if (_firstin == null || _firstin == "") return "---";
+                return _firstin;
+            }
+            set
+            {
+                _firstin = value;
+            }
+
+        }
+
+        public string TerminalIN
+        {
+            get
+            {
+                if (_TerminalIN == null || _TerminalIN == "") return "---";
+                return _TerminalIN;
+            }
+            set
+            {
+                _TerminalIN = value;
+            }
+
+        }
+
+        public string lastOut
+        {
+            get
+            {
+                if (_lastout == null || _lastout == "") return "---";
+                return _lastout;
+            }
+            set
+            {
+                _lastout = value;
+            }
+
+        }
+
+        public string TerminalOUT
+        {
+            get
+            {
+                if (_TerminalOUT == null || _TerminalOUT == "") return "---";
+                return _TerminalOUT;
+            }
+            set
+            {
+                _TerminalOUT = value;
+            }
+
+        }
+
+        public string OtherName
+        {
+            get
+            {
+                if (_othername == null || _othername == "") return "---";
+                return _othername;
+            }
+            set
+            {
+                _othername = value;
+            }
+
+        }
+        public string Dept
+        {
+            get
+            {
+                if (_dept == null || _dept == " " || _dept == "") return "---";
+                return _dept;
+            }
+            set
+            {
+                _dept = value;
+            }
+
+        }
+
+
+    }
+
+}

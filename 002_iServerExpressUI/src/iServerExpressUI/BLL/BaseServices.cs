@@ -1,0 +1,6 @@
+namespace iServerExpressUI.BLL
+{
+    internal class BaseServices
+    {
+    }
+}

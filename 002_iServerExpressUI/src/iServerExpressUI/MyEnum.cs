@@ -1,0 +1,8 @@
+using System.Web;
+
+namespace iServerExpressUI
+{
+    public class MyEnum
+    {
+    }
+}

@@ -1,0 +1,855 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Diagnostics.PerformanceData;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using System.ServiceProcess;
+using System.Data.SqlClient;
+using System.Security.Cryptography;
+
+using System.IO;
+using System.Management;
+using System.Web.Security;
+using System.Threading;
+using System.Net.NetworkInformation;
+using System.Net.Sockets;
+using System.ComponentModel.Design;
+
+
+namespace iServerExpressUI
+{
+    public partial class iServerExpressUI : Form
+    {
+
+        #region UI events
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            string errorString = "";
+            lblSettingMsg.Text = "";
+            bool bAllPass = false;
+
+            string uncServerName = "";
+
+
+           
+
+            if (rbDaily.Checked || rbWeekly.Checked || rbMonthly.Checked || rbMultipleDaily.Checked)
+            {
+                if (rbWeekly.Checked)
+                {
+                    if (!String.IsNullOrEmpty(comBoWeekname.Text))
+                        bAllPass = true;
+                    else
+                        errorString = "Please select a week day.";
+                }
+                else
+                    bAllPass = true;
+            }
+            else
+            {
+                errorString = "Please select a schedule!";
+            }
+
+            if (String.IsNullOrEmpty(comBoLocation.Text))
+            {
+                bAllPass = false;
+                errorString = "Please select a location!";
+                comBoLocation.Focus();
+            }
+
+            if (!chkSaveToText.Checked && !chkSaveAsSQL.Checked)
+            {
+                bAllPass = false;
+                errorString = "Please enabled Save As Text or SQL Server";
+            }
+
+            if (chkSaveToText.Checked && rbMultipleDaily.Checked)
+            {
+                bAllPass = false;
+                errorString = "Save as Text is not allowed if scheduled multiple in a day!";
+            }
+
+            if (rbMultipleDaily.Checked && !chk1.Checked && !chk2.Checked && !chk3.Checked && !chk4.Checked)
+            {
+                bAllPass = false;
+                errorString = "Please select a time in Multiple in a day scheduled";
+            }
+
+
+            if (bAllPass)  // verify setup 
+            {
+                if (chkSaveToText.Checked)
+                {
+
+                    if (String.IsNullOrEmpty(txtFilePath.Text))
+                    {
+                        bAllPass = false;
+                        errorString = "Invalid local file path!";
+                        txtFilePath.Focus();
+                    }
+                    else
+                    {
+                        if (!Directory.Exists(txtFilePath.Text))
+                        {
+                            bAllPass = false;
+                            errorString = "Invalid directory! (File path)";
+                            txtFilePath.Focus();
+                        }
+                    }
+
+                    if (rbFixName.Checked)
+                    {
+                        if (String.IsNullOrEmpty(txtFileName.Text))
+                        {
+                            bAllPass = false;
+                            errorString = "Missing file name!";
+                            txtFileName.Focus();
+                        }
+                    }
+
+
+
+
+                    if (!String.IsNullOrEmpty(txtNetworkPath.Text))
+                    {
+                        if (String.IsNullOrEmpty(txtNetworkLoginID.Text))
+                        {
+                            bAllPass = false;
+                            errorString = "Missing Login ID!";
+                            txtNetworkLoginID.Focus();
+                        }
+
+                        if (String.IsNullOrEmpty(txtNetworkPassword.Text))
+                        {
+                            bAllPass = false;
+                            errorString = "Missing Login Password!";
+                            txtNetworkPassword.Focus();
+                        }
+
+
+                        try
+                        {
+                            Uri Url1 = new Uri(txtNetworkPath.Text);
+                            uncServerName = Url1.Host;
+
+
+                       }
+
+                        catch
+                        {
+                            bAllPass = false;
+                            errorString = "Invalid Network Path!";
+                        }
+
+
+                        if (bAllPass)
+                        {
+                            if (rbMapDrive.Checked)
+                            {
+                                Application.DoEvents();
+
+                                try
+                                {
+                                    using (UNCAccessWithCredentials unc = new UNCAccessWithCredentials())
+                                    {
+
+                                        if (!unc.NetUseWithCredentials(txtNetworkPath.Text, txtNetworkLoginID.Text, uncServerName, txtNetworkPassword.Text))
+                                        {
+                                            bAllPass = false;
+                                            errorString = "Failed to connect to " + txtNetworkPath.Text;
+                                            WriteEvent("Failed to connect to " + txtNetworkPath.Text + ", Last Error : " + unc.LastError.ToString());
+                                        }
+                                        else
+                                        {
+                                            bAllPass = true;
+                                        }
+
+                                    }
+                                    initClass.MapDriveOrLogonAsService = "MapDrive";
+                                }
+
+                                catch
+                                {
+                                    bAllPass = false;
+                                    errorString = "Failed to connect to " + txtNetworkPath.Text;
+                                    WriteEvent("Failed to connect to URI: " + txtNetworkPath.Text);
+                                }
+
+                            } //if (rbMapDrive.Checked)
+                            else
+                            {
+                                if (initClass.NetworkPath != txtNetworkPath.Text || initClass.NetworkLoginID != txtNetworkLoginID.Text || Decrypt(initClass.NetworkPassword) != txtNetworkPassword.Text)
+                                {
+                                    SetWindowsServiceCreds("iServerExpress", txtNetworkLoginID.Text, txtNetworkPassword.Text);
+                                    GrantUserLogOnAsAService(txtNetworkLoginID.Text);
+                                    initClass.NetworkPath = txtNetworkPath.Text;
+                                    initClass.NetworkLoginID = txtNetworkLoginID.Text;
+                                    initClass.NetworkPassword = Encrypt(txtNetworkPassword.Text);
+                                    initClass.MapDriveOrLogonAsService = "LogonAsService";
+                                }
+                            }
+
+
+                        } //if (bAllPass), verify if it is outh UNC Path
+                    } //if (!String.IsNullOrEmpty(txtNetworkPath.Text))
+
+
+                }
+                else if (chkSaveAsSQL.Checked)
+                {
+
+                    if (String.IsNullOrEmpty(initClass.DBServerName) ||
+                        String.IsNullOrEmpty(initClass.DBLoginID) ||
+                        String.IsNullOrEmpty(initClass.DBPassword) ||
+                        String.IsNullOrEmpty(initClass.DBName)
+                        )
+                    {
+                        bAllPass = false;
+                        errorString = "Please setup valid database information!";
+                    }
+                    else
+                    {
+                        bool bDBStructureMatched = true;
+                        
+                        try
+                        {
+                            string dbConnectionString = String.Format("Data Source={0};User ID={1};Password={2};Initial Catalog={3};", comBoServerName.Text, txtSQLUserID.Text, txtSQLPwd.Text, comboDBName.SelectedItem.ToString(), initClass.DBName);
+                            using (SqlConnection conn = new SqlConnection(dbConnectionString))
+                            {
+                                conn.Open();
+
+                                string queryString = "SELECT TOP 0 * FROM " + ACCESSLOGTABLE + ";";
+
+                                SqlCommand selectDBCommand = new SqlCommand(queryString, conn);
+
+                                using (SqlDataReader reader = selectDBCommand.ExecuteReader())
+                                {
+                                    reader.Read();
+                                    var columns = reader.GetSchemaTable();
+                                    int k = 0;
+                                    foreach (DataRow r in columns.Rows)
+                                    {
+                                        if (rbDBFormatiGuardPayroll.Checked)
+                                        {
+                                            switch (k)
+                                            {
+                                                case 0:
+                                                    if (r.Field<string>("ColumnName") != "RCDID")
+                                                        bDBStructureMatched = false;
+                                                    break;
+                                                case 1:
+                                                    if (r.Field<string>("ColumnName") != "EmployeeID")
+                                                        bDBStructureMatched = false;
+                                                    break;
+                                                case 2:
+                                                    if (r.Field<string>("ColumnName") != "LogTime")
+                                                        bDBStructureMatched = false;
+                                                    break;
+                                                case 3:
+                                                    if (r.Field<string>("ColumnName") != "TerminalID")
+                                                        bDBStructureMatched = false;
+                                                    break;
+                                                case 4:
+                                                    if (r.Field<string>("ColumnName") != "InOut")
+                                                        bDBStructureMatched = false;
+                                                    break;
+                                            }
+                                        }
+                                        else
+                                        {
+                                            switch (k)
+                                            {
+                                                case 0:
+                                                    if (r.Field<string>("ColumnName") != "Rcdid" && r.Field<string>("ColumnName") != "RCDID")
+                                                        bDBStructureMatched = false;
+                                                    break;
+                                                case 1:
+                                                    if (r.Field<string>("ColumnName") != "EmployeeID")
+                                                        bDBStructureMatched = false;
+                                                    break;
+                                                case 2:
+                                                    if (r.Field<string>("ColumnName") != "LogDate")
+                                                        bDBStructureMatched = false;
+                                                    break;
+                                                case 3:
+                                                    if (r.Field<string>("ColumnName") != "LogTime")
+                                                        bDBStructureMatched = false;
+                                                    break;
+                                                case 4:
+                                                    if (r.Field<string>("ColumnName") != "TerminalID")
+                                                        bDBStructureMatched = false;
+                                                    break;
+                                                case 5:
+                                                    if (r.Field<string>("ColumnName") != "InOut")
+                                                        bDBStructureMatched = false;
+                                                    break;
+                                            }
+                                        }
+
+                                        k++;
+                                    }
+                                }
+
+
+                                if (bDBStructureMatched)
+                                {
+                                    // verify Employee table
+                                    bool bEmployeeTableExist = false;
+                                    List<string> tablesnames = new List<string>();
+                                    DataTable Tables = conn.GetSchema("Tables");
+
+                                    foreach (DataRow row in Tables.Rows)
+                                    {
+                                        tablesnames.Add(row[2].ToString());
+
+                                    }
+
+                                    foreach (string tableName in tablesnames)
+                                    {
+                                        if (tableName == EMPLOYEETABLE)
+                                        {
+                                            bEmployeeTableExist = true;
+                                            break;
+                                        }
+                                    }
+
+                                    if (bEmployeeTableExist)
+                                    {
+
+                                        queryString = "SELECT TOP 0 * FROM " + EMPLOYEETABLE + ";";
+
+                                        SqlCommand selectEmployeeCommand = new SqlCommand(queryString, conn);
+                                        using (SqlDataReader reader = selectEmployeeCommand.ExecuteReader())
+                                        {
+                                            reader.Read();
+                                            var columns = reader.GetSchemaTable();
+                                            int k = 0;
+                                            foreach (DataRow r in columns.Rows)
+                                            {
+                                                if (rbDBFormatiGuardPayroll.Checked)
+                                                {
+                                                    switch (k)
+                                                    {
+                                                        case 0:
+                                                            if (r.Field<string>("ColumnName") != "EmployeeID")
+                                                                bDBStructureMatched = false;
+                                                            break;
+                                                        case 1:
+                                                            if (r.Field<string>("ColumnName") != "InternalID")
+                                                                bDBStructureMatched = false;
+                                                            break;
+                                                        case 2:
+                                                            if (r.Field<string>("ColumnName") != "LastName")
+                                                                bDBStructureMatched = false;
+                                                            break;
+                                                        case 3:
+                                                            if (r.Field<string>("ColumnName") != "FirstName")
+                                                                bDBStructureMatched = false;
+                                                            break;
+                                                        case 4:
+                                                            if (r.Field<string>("ColumnName") != "OtherName")
+                                                                bDBStructureMatched = false;
+                                                            break;
+                                                        case 5:
+                                                            if (r.Field<string>("ColumnName") != "Department")
+                                                                bDBStructureMatched = false;
+                                                            break;
+                                                    }
+                                                }
+                                                else
+                                                {
+
+                                                    switch (k)
+                                                    {
+                                                        case 0:
+                                                            if (r.Field<string>("ColumnName") != "EmployeeID")
+                                                                bDBStructureMatched = false;
+                                                            break;
+                                                        case 1:
+                                                            if (r.Field<string>("ColumnName") != "LastName")
+                                                                bDBStructureMatched = false;
+                                                            break;
+                                                        case 2:
+                                                            if (r.Field<string>("ColumnName") != "FirstName")
+                                                                bDBStructureMatched = false;
+                                                            break;
+                                                        case 3:
+                                                            if (r.Field<string>("ColumnName") != "OtherName")
+                                                                bDBStructureMatched = false;
+                                                            break;
+                                                        case 4:
+                                                            if (r.Field<string>("ColumnName") != "Password")
+                                                                bDBStructureMatched = false;
+                                                            break;
+                                                        case 5:
+                                                            if (r.Field<string>("ColumnName") != "EmpStatus")
+                                                                bDBStructureMatched = false;
+                                                            break;
+                                                        case 6:
+                                                            if (r.Field<string>("ColumnName") != "NumMinutiae1")
+                                                                bDBStructureMatched = false;
+                                                            break;
+                                                        case 7:
+                                                            if (r.Field<string>("ColumnName") != "NumMinutiae2")
+                                                                bDBStructureMatched = false;
+                                                            break;
+                                                        case 8:
+                                                            if (r.Field<string>("ColumnName") != "PhotoFile")
+                                                                bDBStructureMatched = false;
+                                                            break;
+                                                        case 9:
+                                                            if (r.Field<string>("ColumnName") != "Minutiae1")
+                                                                bDBStructureMatched = false;
+                                                            break;
+                                                        case 10:
+                                                            if (r.Field<string>("ColumnName") != "Minutiae2")
+                                                                bDBStructureMatched = false;
+                                                            break;
+                                                        case 11:
+                                                            if (r.Field<string>("ColumnName") != "Photo")
+                                                                bDBStructureMatched = false;
+                                                            break;
+                                                        case 12:
+                                                            if (r.Field<string>("ColumnName") != "Department")
+                                                                bDBStructureMatched = false;
+                                                            break;
+                                                    }
+                                                }
+
+                                                k++;
+                                            }
+                                        }
+                                    }
+                                }
+
+                                if (!bDBStructureMatched)
+                                {
+                                    bAllPass = false;
+                                    errorString = "Database Structure Mismatch!";
+                                }
+                            }
+                        }
+                        catch (Exception ex)
+                        {
+                            bAllPass = false;
+                            errorString = "Connect Fail.";
+                            WriteEvent("Save Setting Fail: " + ex.Message);
+                        }
+                    }
+
+                } // if (chkSaveAsSQL.Checked)
+            } // if (bAllPass)
+
+
+            if (bAllPass) //write to iServerExpress.ini
+            {
+                if (rbDBFormatiServer.Checked)
+                {
+                    initClass.DateFormat = cmbDateFormat.SelectedItem.ToString();
+                }
+
+                if (rbMultipleDaily.Checked)
+                {
+                    initClass.Schedule = "Multiple";
+                }
+                else if (rbDaily.Checked)
+                {
+                    initClass.Schedule = "Daily";
+                }
+                else if (rbWeekly.Checked)
+                {
+                    initClass.Schedule = "Weekly";
+
+                }
+                else if (rbMonthly.Checked)
+                {
+                    initClass.Schedule = "Monthly";
+                }
+
+                switch (initClass.Schedule)
+                {
+                    case "Daily":
+                        initClass.Time = dateTimePicker1.Value.ToString("HH:mm:ss");
+                        break;
+
+
+                    case "Multiple":
+                        if (chk1.Checked)
+                            initClass.Time = dtPickerGp1.Value.ToString("HH:mm:ss");
+                        else
+                            initClass.Time = "";
+
+                        if (chk2.Checked)
+                            initClass.Time2 = dtPickerGp2.Value.ToString("HH:mm:ss");
+                        else
+                            initClass.Time2 = "";
+
+                        if (chk3.Checked)
+                            initClass.Time3 = dtPickerGp3.Value.ToString("HH:mm:ss");
+                        else
+                            initClass.Time3 = "";
+
+                        if (chk4.Checked)
+                            initClass.Time4 = dtPickerGp4.Value.ToString("HH:mm:ss");
+                        else
+                            initClass.Time4 = "";
+
+                        if (chk5.Checked)
+                            initClass.Time5 = dtPickerGp5.Value.ToString("HH:mm:ss");
+                        else
+                            initClass.Time5 = "";
+
+                        if (chk6.Checked)
+                            initClass.Time6 = dtPickerGp6.Value.ToString("HH:mm:ss");
+                        else
+                            initClass.Time6 = "";
+
+                        if (chk7.Checked)
+                            initClass.Time7 = dtPickerGp7.Value.ToString("HH:mm:ss");
+                        else
+                            initClass.Time7 = "";
+
+                        if (chk8.Checked)
+                            initClass.Time8 = dtPickerGp8.Value.ToString("HH:mm:ss");
+                        else
+                            initClass.Time8 = "";
+
+
+
+                        break;
+
+                    case "Weekly":
+                        switch (comBoWeekname.SelectedIndex)
+                        {
+                            case 0:
+                                initClass.Weekname = DayOfWeek.Sunday;
+                                break;
+                            case 1:
+                                initClass.Weekname = DayOfWeek.Monday;
+                                break;
+                            case 2:
+                                initClass.Weekname = DayOfWeek.Tuesday;
+                                break;
+                            case 3:
+                                initClass.Weekname = DayOfWeek.Wednesday;
+                                break;
+                            case 4:
+                                initClass.Weekname = DayOfWeek.Thursday;
+                                break;
+                            case 5:
+                                initClass.Weekname = DayOfWeek.Friday;
+                                break;
+                            case 6:
+                                initClass.Weekname = DayOfWeek.Saturday;
+                                break;
+                            default:
+                                break;
+                        }
+
+
+                        break;
+                    case "Monthly":
+                       
+                       
+                        break;
+                    default:
+                        break;
+
+                }
+
+                initClass.SaveAsText = chkSaveToText.Checked;
+                initClass.SaveAsSQL = chkSaveAsSQL.Checked;
+
+
+                if (chkSaveAsSQL.Checked)
+                {
+
+
+                    initClass.iGuardPayrollOriServer = rbDBFormatiGuardPayroll.Checked == true ? "iGuardPayroll" : "iServer";
+
+                    WriteDBParamToInitClass();
+
+                    initClass.DBPassword = Encrypt(initClass.DBPassword);
+                }
+                initClass.ProxyURL = txtProxyURL.Text;
+
+                initClass.FilePath = txtFilePath.Text;
+                initClass.FileName = rbFixName.Checked == true ? txtFileName.Text : "";
+
+
+                initClass.Location = comBoLocation.Text;
+                initClass.ReportType = rbAccessLog.Checked == true ? "AccessLog" : rbDailyInOut.Checked == true ? "DailyInOut" : "AccessLogWithEmployee";
+                initClass.FixName = rbFixName.Checked == true ? true : false;
+                initClass.NetworkPath = txtNetworkPath.Text;
+                initClass.NetworkDomain = uncServerName;
+                initClass.NetworkLoginID = txtNetworkLoginID.Text;
+                initClass.NetworkPassword = Encrypt(txtNetworkPassword.Text);
+                
+                WriteIniFile();
+
+                if (chkSaveAsSQL.Checked)
+                {
+                    initClass.DBPassword = Decrypt(initClass.DBPassword);
+                }
+
+
+                if (RestartService())
+                {
+                    lblSettingMsg.ForeColor = Color.Blue;
+                    lblSettingMsg.Text = "Save succeeded. Service restarted!";
+                    picSchedule.Image = Properties.Resources.tick456;
+                    string runAtTime;
+                    switch (initClass.Schedule)
+                    {
+                        case "Multiple":
+                            runAtTime = "Multiple times in a day.";
+                            break;
+                        case "Daily":
+                            runAtTime = "Daily at " + initClass.Time;
+                            break;
+                        case "Weekly":
+                            runAtTime = "Weekly at " + initClass.Weekname + " 0:00";
+                            break;
+                        default:
+                            runAtTime = "Monthly at 0:00 the first day of the month.";
+                            break;
+                    }
+                    lblScheduleText.Text = runAtTime;
+
+                    btnSave.Enabled = false;
+
+                    WriteEvent("Settings changed. Service restarted!");
+
+                }
+                else
+                {
+                    lblSettingMsg.ForeColor = Color.Red;
+                    lblSettingMsg.Text = "Service restart failed!";
+                }
+                btnManualExport.Enabled = true;
+                tabSetting.Focus();
+            }
+            else
+            {
+                lblSettingMsg.ForeColor = Color.Red;
+                lblSettingMsg.Text = errorString;
+            }
+
+        }
+
+        private bool CheckIsLogin(string user, string password)
+        {
+
+            bool result = false;
+            bool result1 = false;
+
+            try
+            {
+                if (Membership.ValidateUser(user, password))
+                {
+                    result = true;
+                    if (Thread.CurrentPrincipal.IsInRole("User Admin"))
+                    {
+                        result1 = true;
+                    }
+                }
+                else
+                    result = false;
+
+
+
+            }
+            catch (System.Net.WebException webEx)
+            {
+
+                string failMessage = webEx.Message;
+            }
+
+
+
+            if (result)
+            {
+                if (result1)
+                    return true;
+
+            }
+
+            return false;
+
+        }
+
+
+
+        private void btnManualExport_Click(object sender, EventArgs e)
+        {
+            if (String.IsNullOrEmpty(initClass.Location))
+            {
+                lblExportMsg.Text = "Please save the setting first!";
+                return;
+            }
+
+            lblDateFrom.Visible = false;
+            lblDateTo.Visible = false;
+
+            lblExportMsg.Text = "";
+            lblImportToSQL.Text = "";
+
+            if (ValidateDateRange())
+            {
+                picPlsWaitExport.Image = Properties.Resources.plswait;
+                btnManualExport.Enabled = false;
+
+                dtFromPicker = new DateTime(pickerDateFrom.Value.Year, pickerDateFrom.Value.Month, pickerDateFrom.Value.Day,
+                    pickerTimeFrom.Value.Hour, pickerTimeFrom.Value.Minute, 0, 0);
+
+                dtToPicker = new DateTime(pickerDateTo.Value.Year, pickerDateTo.Value.Month, pickerDateTo.Value.Day,
+                    pickerTimeTo.Value.Hour, pickerTimeTo.Value.Minute, 0, 0);
+
+
+
+                backgroundExport.RunWorkerAsync();
+
+
+            }
+
+
+        }
+
+        private void tabControl1_Selecting(object sender, TabControlCancelEventArgs e)
+        {
+
+            if (e.TabPage == tabSetting || e.TabPage == tabExport)
+            {
+                if (!bLogined)
+                    e.Cancel = true;
+            }
+
+        }
+
+
+        
+
+        private void btnBrowse_Click(object sender, EventArgs e)
+        {
+            DialogResult result = folderBrowserDialog1.ShowDialog();
+            if (result == DialogResult.OK)
+            {
+                filePath = folderBrowserDialog1.SelectedPath;
+                txtFilePath.Text = filePath;
+
+            }
+        }
+        #endregion
+
+
+        void SetControlEvent()
+        {
+            rbDaily.CheckedChanged += EnabledSave;
+            rbWeekly.CheckedChanged += EnabledSave;
+            rbMonthly.CheckedChanged += EnabledSave;
+            dateTimePicker1.ValueChanged += EnabledSave;
+            comBoWeekname.SelectedValueChanged += EnabledSave;
+            comBoLocation.SelectedValueChanged += EnabledSave;
+            txtFilePath.TextChanged += EnabledSave;
+            txtNetworkPath.TextChanged += EnabledSave;
+            txtNetworkLoginID.TextChanged += EnabledSave;
+            txtNetworkPassword.TextChanged += EnabledSave;
+            txtProxyURL.TextChanged += EnabledSave;
+            rbFixName.CheckedChanged += EnabledSave;
+            rbDateName.CheckedChanged += EnabledSave;
+            rbAccessLog.CheckedChanged += EnabledSave;
+            rbDailyInOut.CheckedChanged += EnabledSave;
+            chkSaveToText.CheckedChanged += EnabledSave;
+            
+            comboDBName.SelectedValueChanged += EnabledSave;
+
+            rbMapDrive.CheckedChanged += EnabledSave;
+            rbRunAsLogon.CheckedChanged += EnabledSave;
+
+            dtPickerGp1.ValueChanged += EnabledSave;
+            dtPickerGp2.ValueChanged += EnabledSave;
+            dtPickerGp3.ValueChanged += EnabledSave;
+            dtPickerGp4.ValueChanged += EnabledSave;
+            dtPickerGp5.ValueChanged += EnabledSave;
+            dtPickerGp6.ValueChanged += EnabledSave;
+            dtPickerGp7.ValueChanged += EnabledSave;
+            dtPickerGp8.ValueChanged += EnabledSave;
+            rbMultipleDaily.CheckedChanged += EnabledSave;
+            chk1.CheckedChanged += EnabledSave;
+            chk2.CheckedChanged += EnabledSave;
+            chk3.CheckedChanged += EnabledSave;
+            chk4.CheckedChanged += EnabledSave;
+            chk5.CheckedChanged += EnabledSave;
+            chk6.CheckedChanged += EnabledSave;
+            chk7.CheckedChanged += EnabledSave;
+            chk8.CheckedChanged += EnabledSave;
+
+        }
+        void EnabledLoginControl(bool enabled, bool btnEnabled)
+        {
+            txtUserID.Enabled = enabled;
+            txtPwd.Enabled = enabled;
+            btnLogin.Enabled = btnEnabled;
+        }
+        private void btnLogin_Click(object sender, EventArgs e)
+        {
+
+            lblMsg.Text = "";
+            if (btnLogin.Text == "Verify")
+            {
+
+                userID = txtUserID.Text.Trim();
+                userPwd = txtPwd.Text.Trim();
+
+                tabControl.TabPages[1].Enabled = true;
+                EnabledLoginControl(false, false);
+
+
+                bLoginPress = true;
+                picPlsWait.Image = Properties.Resources.plswait;
+                backgroundWorker1.RunWorkerAsync();
+            }
+            else
+            {
+                EnabledLoginControl(true, true);
+                btnLogin.Text = "Verify";
+                picStatus.Image = Properties.Resources.cross456;
+                lblStatus.Text = "Not Verify";
+
+                tabControl.TabPages[1].Enabled = false;
+                bLogined = false;
+
+                StopService();
+                picService.Image = Properties.Resources.cross456;
+                lblService.Text = "Service is stopped.";
+            }
+        }
+
+
+        private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
+        {
+
+
+            Random r = new Random();
+            if (backgroundWorker1.CancellationPending) { e.Cancel = true; }
+
+            if (CheckIsLogin(userID, userPwd))
+            {
+                userSiteList = GetSiteNameCatalogByID();
+
+                siteLocationList = userSiteList.Select(a => a.SiteName).ToList();
+                schemaList = userSiteList.Select(a => a.Catalog).ToList();
+
+                bLogined = true;
+            }
+            else
+            {
+                bLogined = false;
+            }
+            
+        }
+    }
+}
