@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Data.SqlClient;
 using System.IO;
 using System.Collections.Generic;
@@ -12,7 +13,7 @@ namespace iServerExpress.BLL
 {
     class iServerExpressServices : BaseServices
     {
-        private String url = "https://www.service.example/Cranberry/CranberryRequest";
+        private String url = ConfigurationManager.AppSettings["CranberryURL"] ?? "https://www.service.example/Cranberry/CranberryRequest";
 
         #region functions
 

@@ -26,7 +26,7 @@ namespace iServerExpress
         public String DBLoginID;
         public String DBPassword;
         public String DBName;
-        public String dalriBexPayrollOriServer;
+        public String iGuardPayrollOriServer;
         public String DateFormat;
         public String ProxyURL;
     }

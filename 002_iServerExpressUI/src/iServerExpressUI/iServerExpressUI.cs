@@ -17,6 +17,9 @@ using System.Threading;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.ComponentModel.Design;
+using System.Xml.Serialization;
+using iServerExpressUI.Common;
+using iServerExpressUI.Models;
 
 
 namespace iServerExpressUI
@@ -580,6 +583,8 @@ namespace iServerExpressUI
                 initClass.FileName = rbFixName.Checked == true ? txtFileName.Text : "";
 
 
+                initClass.UserName = userID;
+                initClass.Password = Encrypt(userPwd);
                 initClass.Location = comBoLocation.Text;
                 initClass.ReportType = rbAccessLog.Checked == true ? "AccessLog" : rbDailyInOut.Checked == true ? "DailyInOut" : "AccessLogWithEmployee";
                 initClass.FixName = rbFixName.Checked == true ? true : false;
@@ -595,29 +600,12 @@ namespace iServerExpressUI
                     initClass.DBPassword = Decrypt(initClass.DBPassword);
                 }
 
+                ShowSchedule();
 
                 if (RestartService())
                 {
                     lblSettingMsg.ForeColor = Color.Blue;
                     lblSettingMsg.Text = "Save succeeded. Service restarted!";
-                    picSchedule.Image = Properties.Resources.tick456;
-                    string runAtTime;
-                    switch (initClass.Schedule)
-                    {
-                        case "Multiple":
-                            runAtTime = "Multiple times in a day.";
-                            break;
-                        case "Daily":
-                            runAtTime = "Daily at " + initClass.Time;
-                            break;
-                        case "Weekly":
-                            runAtTime = "Weekly at " + initClass.Weekname + " 0:00";
-                            break;
-                        default:
-                            runAtTime = "Monthly at 0:00 the first day of the month.";
-                            break;
-                    }
-                    lblScheduleText.Text = runAtTime;
 
                     btnSave.Enabled = false;
 
@@ -851,5 +839,365 @@ namespace iServerExpressUI
             }
             
         }
+
+        void EnabledSave(object sender, EventArgs e)
+        {
+            btnSave.Enabled = true;
+            lblSettingMsg.Text = "";
+        }
+
+        private void listSetting_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            Panel[] panels = { panScheduleExport, panSaveToText, panSaveToSQLServer };
+            for (int i = 0; i < panels.Length; i++)
+                panels[i].Visible = i == listSetting.SelectedIndex;
+        }
+
+        private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            picPlsWait.Image = null;
+            if (e.Error == null && bLogined)
+            {
+                picStatus.Image = Properties.Resources.tick456;
+                lblStatus.Text = "Verified";
+
+                bool saveEnabled = btnSave.Enabled;
+                comBoLocation.Items.Clear();
+                comBoLocation.Items.AddRange(siteLocationList.ToArray());
+                comBoLocation.SelectedItem = initClass.Location;
+                btnSave.Enabled = saveEnabled;
+
+                btnLogin.Text = "Logout";
+                btnLogin.Enabled = true;
+            }
+            else
+            {
+                lblMsg.Text = e.Error != null ? "Verify failed: " + e.Error.Message : "Invalid user ID, password or role!";
+                picStatus.Image = Properties.Resources.cross456;
+                lblStatus.Text = "Not Verified.";
+                tabControl.TabPages[1].Enabled = false;
+                bLogined = false;
+                EnabledLoginControl(true, true);
+            }
+        }
+
+        private void btnNext_Click(object sender, EventArgs e)
+        {
+            lblNext.Text = "";
+            comboDBName.Items.Clear();
+            try
+            {
+                string dbConnectionString = String.Format("Data Source={0};User ID={1};Password={2};", comBoServerName.Text, txtSQLUserID.Text, txtSQLPwd.Text);
+                using (SqlConnection conn = new SqlConnection(dbConnectionString))
+                {
+                    conn.Open();
+                    foreach (DataRow row in conn.GetSchema("Databases").Rows)
+                    {
+                        comboDBName.Items.Add(row["database_name"].ToString());
+                    }
+                }
+                comboDBName.SelectedIndex = 0;
+                WriteDBParamToInitClass();
+                lblNext.ForeColor = Color.Blue;
+                lblNext.Text = "Connected.";
+            }
+            catch (Exception ex)
+            {
+                lblNext.ForeColor = Color.Red;
+                lblNext.Text = "Connect Fail.";
+                WriteEvent("Connect to SQL Server Fail: " + ex.Message);
+            }
+        }
+
+        private void backgroundExport_DoWork(object sender, DoWorkEventArgs e)
+        {
+            string schema = userSiteList.First(a => a.SiteName == initClass.Location).Catalog;
+            string reportType = rbExportDailyInOut.Checked ? ReportType.DailyInOut : rbExportALWEmp.Checked ? ReportType.AccessLogWithEmployee : ReportType.AccessLog;
+
+            iServerExpressUIModel model = services.GetCranBerryModelBySchemaAndDateTime(schema, dtFromPicker, dtToPicker, reportType);
+            strAccessLogList = global::iServerExpress.TextReport.ToLines(model.dailyInOutList ?? (System.Collections.IEnumerable)model.accessLogList, model.employeeList);
+        }
+
+        private void backgroundExport_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            picPlsWaitExport.Image = null;
+            btnManualExport.Enabled = true;
+            try
+            {
+                if (e.Error != null)
+                    throw e.Error;
+
+                if (strAccessLogList.Count == 0)
+                {
+                    lblExportMsg.Text = "No record found.";
+                }
+                else
+                {
+                    saveFileDialog1.InitialDirectory = initClass.FilePath;
+                    if (saveFileDialog1.ShowDialog() == DialogResult.OK)
+                    {
+                        File.WriteAllLines(saveFileDialog1.FileName, strAccessLogList);
+                        lblExportMsg.Text = strAccessLogList.Count + " records exported.";
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                lblExportMsg.Text = "Export failed: " + ex.Message;
+                WriteEvent("Manual export failed: " + ex.Message);
+            }
+        }
+
+        #region Functions
+
+        private InitClass ReadIniFile()
+        {
+            string fullPath = Path.Combine(currentDir, iniFile);
+            if (!File.Exists(fullPath))
+                return new InitClass();
+
+            XmlSerializer serializer = new XmlSerializer(typeof(InitClass));
+            using (StreamReader sr = new StreamReader(fullPath))
+            {
+                return (InitClass)serializer.Deserialize(sr);
+            }
+        }
+
+        private void WriteIniFile()
+        {
+            XmlSerializer serializer = new XmlSerializer(typeof(InitClass));
+            using (StreamWriter sw = new StreamWriter(Path.Combine(currentDir, iniFile)))
+            {
+                serializer.Serialize(sw, initClass);
+            }
+        }
+
+        private void AfterReadIni()
+        {
+            rbDaily.Checked = initClass.Schedule == "Daily";
+            rbWeekly.Checked = initClass.Schedule == "Weekly";
+            rbMonthly.Checked = initClass.Schedule == "Monthly";
+            rbMultipleDaily.Checked = initClass.Schedule == "Multiple";
+            if (rbDaily.Checked)
+                dateTimePicker1.Value = DateTime.Today.Add(TimeSpan.Parse(initClass.Time));
+            if (rbWeekly.Checked)
+                comBoWeekname.SelectedIndex = (int)initClass.Weekname;
+            if (rbMultipleDaily.Checked)
+            {
+                ShowTime(chk1, dtPickerGp1, initClass.Time);
+                ShowTime(chk2, dtPickerGp2, initClass.Time2);
+                ShowTime(chk3, dtPickerGp3, initClass.Time3);
+                ShowTime(chk4, dtPickerGp4, initClass.Time4);
+                ShowTime(chk5, dtPickerGp5, initClass.Time5);
+                ShowTime(chk6, dtPickerGp6, initClass.Time6);
+                ShowTime(chk7, dtPickerGp7, initClass.Time7);
+                ShowTime(chk8, dtPickerGp8, initClass.Time8);
+            }
+
+            rbDailyInOut.Checked = initClass.ReportType == ReportType.DailyInOut;
+            rbAccessLogWEmp.Checked = initClass.ReportType == ReportType.AccessLogWithEmployee;
+            txtProxyURL.Text = initClass.ProxyURL;
+
+            chkSaveToText.Checked = initClass.SaveAsText;
+            txtFilePath.Text = initClass.FilePath;
+            rbFixName.Checked = initClass.FixName;
+            txtFileName.Text = initClass.FileName;
+            txtNetworkPath.Text = initClass.NetworkPath;
+            txtNetworkLoginID.Text = initClass.NetworkLoginID;
+            txtNetworkPassword.Text = Decrypt(initClass.NetworkPassword);
+            rbRunAsLogon.Checked = initClass.MapDriveOrLogonAsService == "LogonAsService";
+
+            chkSaveAsSQL.Checked = initClass.SaveAsSQL;
+            comBoServerName.Text = initClass.DBServerName;
+            txtSQLUserID.Text = initClass.DBLoginID;
+            txtSQLPwd.Text = Decrypt(initClass.DBPassword);
+            if (!String.IsNullOrEmpty(initClass.DBName))
+                comboDBName.SelectedIndex = comboDBName.Items.Add(initClass.DBName);
+            rbDBFormatiServer.Checked = initClass.iGuardPayrollOriServer == "iServer";
+            if (cmbDateFormat.Items.Contains(initClass.DateFormat ?? ""))
+                cmbDateFormat.SelectedItem = initClass.DateFormat;
+
+            if (!String.IsNullOrEmpty(initClass.Schedule))
+                ShowSchedule();
+            btnSave.Enabled = false;
+
+            SetControlEvent();
+        }
+
+        private void ShowTime(CheckBox chk, DateTimePicker picker, string time)
+        {
+            chk.Checked = !String.IsNullOrEmpty(time);
+            if (chk.Checked)
+                picker.Value = DateTime.Today.Add(TimeSpan.Parse(time));
+        }
+
+        private void ShowSchedule()
+        {
+                    picSchedule.Image = Properties.Resources.tick456;
+                    string runAtTime;
+                    switch (initClass.Schedule)
+                    {
+                        case "Multiple":
+                            runAtTime = "Multiple times in a day.";
+                            break;
+                        case "Daily":
+                            runAtTime = "Daily at " + initClass.Time;
+                            break;
+                        case "Weekly":
+                            runAtTime = "Weekly at " + initClass.Weekname + " 0:00";
+                            break;
+                        default:
+                            runAtTime = "Monthly at 0:00 the first day of the month.";
+                            break;
+                    }
+                    lblScheduleText.Text = runAtTime;
+        }
+
+        private void Login()
+        {
+            if (!String.IsNullOrEmpty(initClass.UserName))
+            {
+                txtUserID.Text = initClass.UserName;
+                txtPwd.Text = Decrypt(initClass.Password);
+                btnLogin_Click(btnLogin, EventArgs.Empty);
+            }
+            else
+            {
+                picStatus.Image = Properties.Resources.cross456;
+                tabControl.TabPages[1].Enabled = false;
+            }
+        }
+
+        private List<CranberryStruct> GetSiteNameCatalogByID()
+        {
+            return services.GetCranBerryModelByUserID(userID).cranberrySiteList;
+        }
+
+        private bool ValidateDateRange()
+        {
+            DateTime dtFrom = pickerDateFrom.Value.Date.AddHours(pickerTimeFrom.Value.Hour).AddMinutes(pickerTimeFrom.Value.Minute);
+            DateTime dtTo = pickerDateTo.Value.Date.AddHours(pickerTimeTo.Value.Hour).AddMinutes(pickerTimeTo.Value.Minute);
+
+            if (dtFrom > dtTo)
+            {
+                lblDateFrom.Text = "Later than the end date!";
+                lblDateFrom.Visible = true;
+            }
+            else if (dtFrom == dtTo)
+            {
+                lblDateTo.Text = "Same as the start date!";
+                lblDateTo.Visible = true;
+            }
+            return dtFrom < dtTo;
+        }
+
+        private void WriteDBParamToInitClass()
+        {
+            initClass.DBServerName = comBoServerName.Text;
+            initClass.DBLoginID = txtSQLUserID.Text;
+            initClass.DBPassword = txtSQLPwd.Text;
+            initClass.DBName = comboDBName.Text;
+        }
+
+        private string Encrypt(string text)
+        {
+            return global::iServerExpress.Cipher.Encrypt(text);
+        }
+
+        private string Decrypt(string text)
+        {
+            return global::iServerExpress.Cipher.Decrypt(text);
+        }
+
+        private string ServiceStatus()
+        {
+            try
+            {
+                serviceController.Refresh();
+                bool running = serviceController.Status == ServiceControllerStatus.Running;
+                picService.Image = running ? Properties.Resources.tick456 : Properties.Resources.cross456;
+                return running ? "Service is running." : "Service is stopped.";
+            }
+            catch (Exception)
+            {
+                picService.Image = Properties.Resources.cross456;
+                return "Service is not available.";
+            }
+        }
+
+        private void StopService()
+        {
+            try
+            {
+                serviceController.Refresh();
+                if (serviceController.Status != ServiceControllerStatus.Stopped)
+                {
+                    serviceController.Stop();
+                    serviceController.WaitForStatus(ServiceControllerStatus.Stopped, TimeSpan.FromSeconds(30));
+                }
+            }
+            catch (Exception ex)
+            {
+                WriteEvent("Stop service failed: " + ex.Message);
+            }
+        }
+
+        private bool RestartService()
+        {
+            StopService();
+            try
+            {
+                serviceController.Start();
+                serviceController.WaitForStatus(ServiceControllerStatus.Running, TimeSpan.FromSeconds(30));
+                return true;
+            }
+            catch (Exception ex)
+            {
+                WriteEvent("Start service failed: " + ex.Message);
+                return false;
+            }
+        }
+
+        private void SetWindowsServiceCreds(string serviceName, string userName, string password)
+        {
+            try
+            {
+                using (ManagementObject service = new ManagementObject("Win32_Service.Name='" + serviceName + "'"))
+                {
+                    object[] changeParams = new object[11];
+                    changeParams[6] = userName;
+                    changeParams[7] = password;
+                    object result = service.InvokeMethod("Change", changeParams);
+                    if (Convert.ToInt32(result) != 0)
+                        WriteEvent("Set service log on account failed: " + result);
+                }
+            }
+            catch (Exception ex)
+            {
+                WriteEvent("Set service log on account failed: " + ex.Message);
+            }
+        }
+
+        private void GrantUserLogOnAsAService(string userName)
+        {
+            try
+            {
+                new LsaWrapper().SetRight(userName, "SeServiceLogonRight");
+            }
+            catch (Exception ex)
+            {
+                WriteEvent("Grant log on as a service failed: " + ex.Message);
+            }
+        }
+
+        private void WriteEvent(string s)
+        {
+            DateTime now = DateTime.Now;
+            using (StreamWriter sw = new StreamWriter(currentDir + "\\" + eventlog, true))
+            {
+                sw.WriteLine(now.ToString("yyyy/MM/dd HH:mm:ss", new System.Globalization.CultureInfo("en-US")) + " - " + s);
+            }
+        }
+        #endregion
     }
 }

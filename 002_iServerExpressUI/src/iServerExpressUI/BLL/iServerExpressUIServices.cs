@@ -1,6 +1,7 @@
 using iServerExpressUI.Models;
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.IO;
 using System.Net;
 using System.Net.Security;
@@ -11,7 +12,7 @@ namespace iServerExpressUI.BLL
 {
     internal class iServerExpressUIServices : BaseServices
     {
-        private string url = "https://timesheet-service.example/Cranberry/CranberryRequest";
+        private string url = ConfigurationManager.AppSettings["CranberryURL"] ?? "https://timesheet-service.example/Cranberry/CranberryRequest";
 
         public iServerExpressUIModel GetCranBerryModelBySchemaAndDateTime(string schema, DateTime dtFrom, DateTime dtTo, string reportType)
         {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using iServerExpressUI.BLL;
-using iServerExpressUI.DAL;
 using iServerExpressUI.Common;
 using iServerExpressUI.Properties;
 using System.ServiceProcess;
