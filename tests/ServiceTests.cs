@@ -26,9 +26,9 @@ namespace Tests
             Assert.True(done, File.ReadAllText(log));
         }
 
-        private static string InTwoSeconds(out DateTime runAt)
+        private static string InFiveSeconds(out DateTime runAt)
         {
-            runAt = DateTime.Now.AddSeconds(2);
+            runAt = DateTime.Now.AddSeconds(5);
             return "<UserName>admin</UserName><Location>Head Office</Location><Schedule>Daily</Schedule><Time>" + runAt.ToString("HH:mm:ss", CultureInfo.InvariantCulture) + "</Time>";
         }
 
@@ -36,7 +36,7 @@ namespace Tests
         public void ScheduledRun_WritesTheReportOfThePeriodSinceThePreviousRun()
         {
             DateTime runAt;
-            string settings = InTwoSeconds(out runAt);
+            string settings = InFiveSeconds(out runAt);
             string dir = SettingProgram.NewFolder();
             RunUntilLogged(dir, settings + "<SaveAsText>true</SaveAsText><SaveAsSQL>false</SaveAsSQL><ReportType>AccessLogWithEmployee</ReportType><FilePath>" + dir + "</FilePath>", "records written");
 
@@ -50,7 +50,7 @@ namespace Tests
         public void ScheduledRun_ToSqlServer_LogsAFailedConnection()
         {
             DateTime runAt;
-            string settings = InTwoSeconds(out runAt);
+            string settings = InFiveSeconds(out runAt);
             RunUntilLogged(SettingProgram.NewFolder(), settings + "<SaveAsText>false</SaveAsText><SaveAsSQL>true</SaveAsSQL><DBServerName>no-such-server.invalid</DBServerName><DBLoginID>sa</DBLoginID>" +
                 "<DBPassword>" + Cipher.Encrypt("pass") + "</DBPassword><DBName>iGuard</DBName><iGuardPayrollOriServer>iGuardPayroll</iGuardPayrollOriServer>", "Scheduled run failed");
         }

@@ -1033,24 +1033,24 @@ namespace iServerExpressUI
 
         private void ShowSchedule()
         {
-                    picSchedule.Image = Properties.Resources.tick456;
-                    string runAtTime;
-                    switch (initClass.Schedule)
-                    {
-                        case "Multiple":
-                            runAtTime = "Multiple times in a day.";
-                            break;
-                        case "Daily":
-                            runAtTime = "Daily at " + initClass.Time;
-                            break;
-                        case "Weekly":
-                            runAtTime = "Weekly at " + initClass.Weekname + " 0:00";
-                            break;
-                        default:
-                            runAtTime = "Monthly at 0:00 the first day of the month.";
-                            break;
-                    }
-                    lblScheduleText.Text = runAtTime;
+            picSchedule.Image = Properties.Resources.tick456;
+            string runAtTime;
+            switch (initClass.Schedule)
+            {
+                case "Multiple":
+                    runAtTime = "Multiple times in a day.";
+                    break;
+                case "Daily":
+                    runAtTime = "Daily at " + initClass.Time;
+                    break;
+                case "Weekly":
+                    runAtTime = "Weekly at " + initClass.Weekname + " 0:00";
+                    break;
+                default:
+                    runAtTime = "Monthly at 0:00 the first day of the month.";
+                    break;
+            }
+            lblScheduleText.Text = runAtTime;
         }
 
         private void Login()
