@@ -138,8 +138,9 @@ namespace iServerExpressStubs
                 case "GetDailyInOutList":
                     return inRange.GroupBy(l => new { l.EmployeeID, Time(l).Date }).Select(day =>
                     {
-                        Log first = day.OrderBy(Time).First();
-                        Log last = day.OrderBy(Time).Last();
+                        List<Log> inOrder = day.OrderBy(Time).ToList();
+                        Log first = inOrder.First();
+                        Log last = inOrder.Last();
                         Employee employee = schema.Employees.FirstOrDefault(e => e.EmployeeID == day.Key.EmployeeID) ?? new Employee();
                         return new
                         {
