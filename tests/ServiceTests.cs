@@ -20,10 +20,19 @@ namespace Tests
             Service.currentDir = dir;
             Service service = new Service();
             typeof(ServiceBase).GetMethod("OnStart", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(service, new object[] { new string[0] });
-            string log = dir + "\\event.log";
-            bool done = SpinWait.SpinUntil(() => File.ReadAllText(log).Contains(logged), TimeSpan.FromSeconds(30));
+            bool done = SpinWait.SpinUntil(() => ReadLog(dir).Contains(logged), TimeSpan.FromSeconds(30));
             typeof(ServiceBase).GetMethod("OnStop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(service, null);
-            Assert.True(done, File.ReadAllText(log));
+            Assert.True(done, ReadLog(dir));
+        }
+
+        // Reads the event log without keeping the service from writing it (Mono shares files as Windows does).
+        private static string ReadLog(string dir)
+        {
+            using (FileStream stream = new FileStream(dir + "\\event.log", FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            using (StreamReader reader = new StreamReader(stream))
+            {
+                return reader.ReadToEnd();
+            }
         }
 
         private static string InFiveSeconds(out DateTime runAt)
@@ -43,7 +52,7 @@ namespace Tests
             string file = Path.Combine(dir, "AccessLogWithEmployee_" + runAt.ToString("yyyyMMdd_HHmm", CultureInfo.InvariantCulture) + ".txt");
             string logTime = Cranberry.Started.AddHours(-1).ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
             Assert.Equal(new[] { "5,E001," + logTime + ",Door1,,,0,,,Chan,Peter,,Sales" }, File.ReadAllLines(file));
-            Assert.Contains("1 records written to " + file, File.ReadAllText(dir + "\\event.log"));
+            Assert.Contains("1 records written to " + file, ReadLog(dir));
         }
 
         [Fact]
