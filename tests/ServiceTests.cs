@@ -1,10 +1,14 @@
 using System;
 using System.Globalization;
 using System.IO;
+using System.Net;
 using System.Reflection;
 using System.ServiceProcess;
+using System.Text;
 using System.Threading;
+using System.Threading.Tasks;
 using iServerExpress;
+using iServerExpress.BLL;
 using Xunit;
 using Service = iServerExpress.iServerExpress;
 
@@ -62,6 +66,59 @@ namespace Tests
             string settings = InFiveSeconds(out runAt);
             RunUntilLogged(SettingProgram.NewFolder(), settings + "<SaveAsText>false</SaveAsText><SaveAsSQL>true</SaveAsSQL><DBServerName>no-such-server.invalid</DBServerName><DBLoginID>sa</DBLoginID>" +
                 "<DBPassword>" + Cipher.Encrypt("pass") + "</DBPassword><DBName>iGuard</DBName><iGuardPayrollOriServer>iGuardPayroll</iGuardPayrollOriServer>", "Scheduled run failed");
+        }
+
+        private static iServerExpressServices DataLayer(string url)
+        {
+            iServerExpressServices services = new iServerExpressServices();
+            typeof(iServerExpressServices).GetField("url", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(services, url);
+            return services;
+        }
+
+        // The request that the data layer sends for a report, taken on a port of the test's own and answered with no logs.
+        private static string ReportRequest()
+        {
+            using (HttpListener listener = new HttpListener())
+            {
+                listener.Prefixes.Add("http://localhost:18091/");
+                listener.Start();
+                Task report = Task.Run(() => DataLayer("http://localhost:18091/").GetCranBerryModelBySchemaAndDateTime("hq", DateTime.Today, DateTime.Now, "AccessLog", new InitClass()));
+                HttpListenerContext context = listener.GetContext();
+                string request = new StreamReader(context.Request.InputStream).ReadToEnd();
+                context.Response.Close(Encoding.UTF8.GetBytes("[]"), true);
+                report.Wait();
+                return request;
+            }
+        }
+
+        [Fact]
+        public void DataLayer_SendsTheLocalOffset_FreesTheRecordIDCalls_AndFailsWithoutTheServer()
+        {
+            Service.currentDir = SettingProgram.NewFolder();
+            string zone = Environment.GetEnvironmentVariable("TZ");
+            Environment.SetEnvironmentVariable("TZ", "Etc/GMT+5"); // five hours west of UTC all year
+            TimeZoneInfo.ClearCachedData();
+            try
+            {
+                Assert.Contains("\"Timezone\":\"-05:00\"", ReportRequest());
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("TZ", zone);
+                TimeZoneInfo.ClearCachedData();
+            }
+
+            Cranberry.Start();
+            iServerExpressServices services = new iServerExpressServices();
+            Thread updates = new Thread(() =>
+            {
+                for (int i = 0; i < 3; i++)
+                    services.GetCranBerryModelBySchemaAndDateTime("hq", DateTime.Now, DateTime.Now, "UpdateCurrentRecordID", new InitClass(), "0");
+            });
+            updates.Start();
+            Assert.True(updates.Join(TimeSpan.FromSeconds(30)), "a record-ID call waits for a connection");
+
+            Assert.Throws<WebException>(() => DataLayer("http://localhost:1/").GetCranBerryModelBySchemaAndDateTime("hq", DateTime.Today, DateTime.Now, "AccessLog", new InitClass()));
         }
 
         [Fact]

@@ -72,6 +72,7 @@ namespace iServerExpress.BLL
              }
              catch (Exception)
              {
+                 throw;
              }
              return returnVal;
         }
@@ -117,7 +118,7 @@ namespace iServerExpress.BLL
             crs.dtTo = dtTo;
 
             TimeZoneInfo z = TimeZoneInfo.Local;
-            var tzLocal = z.ToSerializedString();
+            var tzLocal = (z.BaseUtcOffset < TimeSpan.Zero ? "-" : z.BaseUtcOffset > TimeSpan.Zero ? "+" : "") + z.BaseUtcOffset.ToString("hh\\:mm");
             var intPos = tzLocal.IndexOf("+");
             if (intPos == -1)
             {
@@ -175,7 +176,12 @@ namespace iServerExpress.BLL
                 catch (WebException webExc)
                 {
                     WriteEvent("Service Error WebResponse : " + webExc.Message + " (inner ex) " + (webExc.InnerException != null ? webExc.InnerException.Message : ""));
+                    throw;
                 }
+            }
+            else
+            {
+                req.GetResponse().Close();
             }
             return Content;
             

@@ -171,10 +171,11 @@ namespace iServerExpress
             using (SqlConnection conn = new SqlConnection(dbConnectionString))
             {
                 conn.Open();
+                SqlTransaction transaction = conn.BeginTransaction();
                 foreach (AccessLog log in model.accessLogList)
                 {
                     DateTime logTime = log.LogTime.ToLocalTime();
-                    SqlCommand insertCommand = new SqlCommand(queryString, conn);
+                    SqlCommand insertCommand = new SqlCommand(queryString, conn, transaction);
                     insertCommand.Parameters.AddWithValue("@RCDID", log.ID);
                     insertCommand.Parameters.AddWithValue("@EmployeeID", (object)log.EmployeeID ?? DBNull.Value);
                     if (iServerFormat)
@@ -190,6 +191,7 @@ namespace iServerExpress
                     insertCommand.Parameters.AddWithValue("@InOut", log.dwStatus);
                     insertCommand.ExecuteNonQuery();
                 }
+                transaction.Commit();
             }
 
             string lastRecordID = model.accessLogList.Last().ID.ToString();
