@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using iServerExpressUI;
@@ -174,6 +175,9 @@ namespace Tests
         public void Save_LogOnAsService_WritesTheSettingsEvenWhereTheServiceAccountCantBeSet()
         {
             string dir = SettingProgram.NewFolder();
+            // the same share and account, so far by mapped drive
+            WriteSettings(dir, "<NetworkPath>\\\\fileserver\\exports</NetworkPath><NetworkLoginID>exporter</NetworkLoginID><NetworkPassword>" +
+                global::iServerExpress.Cipher.Encrypt("pass") + "</NetworkPassword><MapDriveOrLogonAsService>MapDrive</MapDriveOrLogonAsService>");
             SettingProgram.Run(dir, form =>
             {
                 SettingProgram.Verify(form, "admin", "secret");
@@ -269,6 +273,14 @@ namespace Tests
                     Assert.Equal(report.Lines, lines.Length);
                     Assert.Equal(report.First, lines[0]);
                 }
+
+                // the Cranberry service out of reach
+                object services = form.GetType().GetField("services", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                services.GetType().GetField("url", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(services, "http://localhost:1/Cranberry/CranberryRequest");
+                form.Get<Button>("btnManualExport").PerformClick();
+                SettingProgram.WaitUntil(() => form.Get<Button>("btnManualExport").Enabled);
+                Assert.StartsWith("Export failed: ", form.Get<Label>("lblExportMsg").Text);
+                Assert.Contains("Error getting response", File.ReadAllText(dir + "\\event.log"));
             });
         }
 

@@ -184,7 +184,7 @@ namespace iServerExpressUI
                             } //if (rbMapDrive.Checked)
                             else
                             {
-                                if (initClass.NetworkPath != txtNetworkPath.Text || initClass.NetworkLoginID != txtNetworkLoginID.Text || Decrypt(initClass.NetworkPassword) != txtNetworkPassword.Text)
+                                if (initClass.NetworkPath != txtNetworkPath.Text || initClass.NetworkLoginID != txtNetworkLoginID.Text || Decrypt(initClass.NetworkPassword) != txtNetworkPassword.Text || initClass.MapDriveOrLogonAsService != "LogonAsService")
                                 {
                                     SetWindowsServiceCreds("iServerExpress", txtNetworkLoginID.Text, txtNetworkPassword.Text);
                                     GrantUserLogOnAsAService(txtNetworkLoginID.Text);
@@ -574,9 +574,8 @@ namespace iServerExpressUI
                     initClass.iGuardPayrollOriServer = rbDBFormatiGuardPayroll.Checked == true ? "iGuardPayroll" : "iServer";
 
                     WriteDBParamToInitClass();
-
-                    initClass.DBPassword = Encrypt(initClass.DBPassword);
                 }
+                initClass.DBPassword = Encrypt(initClass.DBPassword);
                 initClass.ProxyURL = txtProxyURL.Text;
 
                 initClass.FilePath = txtFilePath.Text;
@@ -595,10 +594,7 @@ namespace iServerExpressUI
                 
                 WriteIniFile();
 
-                if (chkSaveAsSQL.Checked)
-                {
-                    initClass.DBPassword = Decrypt(initClass.DBPassword);
-                }
+                initClass.DBPassword = Decrypt(initClass.DBPassword);
 
                 ShowSchedule();
 
@@ -1010,7 +1006,7 @@ namespace iServerExpressUI
             chkSaveAsSQL.Checked = initClass.SaveAsSQL;
             comBoServerName.Text = initClass.DBServerName;
             txtSQLUserID.Text = initClass.DBLoginID;
-            txtSQLPwd.Text = Decrypt(initClass.DBPassword);
+            txtSQLPwd.Text = initClass.DBPassword = Decrypt(initClass.DBPassword);
             if (!String.IsNullOrEmpty(initClass.DBName))
                 comboDBName.SelectedIndex = comboDBName.Items.Add(initClass.DBName);
             rbDBFormatiServer.Checked = initClass.iGuardPayrollOriServer == "iServer";

@@ -56,6 +56,7 @@ namespace iServerExpressUI.BLL
             }
             catch (Exception)
             {
+                throw;
             }
 
             return cranberryModel;
@@ -139,9 +140,10 @@ namespace iServerExpressUI.BLL
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                WriteEvent("Error getting response: " + ex.Message);
+                throw;
             }
 
             return ret;

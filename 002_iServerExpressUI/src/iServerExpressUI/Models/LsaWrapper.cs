@@ -87,7 +87,7 @@ namespace iServerExpressUI
                     userRights[0].MaximumLength = (UInt16)((privilegeName.Length + 1) * UnicodeEncoding.CharSize);
 
                     //add the right to the account
-                    long res = LsaAddAccountRights(policyHandle, sid, userRights, 1);
+                    uint res = LsaAddAccountRights(policyHandle, sid, userRights, 1);
                     winErrorCode = LsaNtStatusToWinError(res);
                     if (winErrorCode != 0)
                     {
@@ -150,11 +150,11 @@ namespace iServerExpressUI
         /// <param name="UserRights"> An array of LSA_UNICODE_STRING structures that specifies the privileges to grant to the account.</param>
         /// <param name="CountOfRights"> The number of items in the UserRights array.</param>
         [DllImport("advapi32.dll", PreserveSig = true, SetLastError = true)]
-        private static extern long LsaAddAccountRights(
+        private static extern uint LsaAddAccountRights(
             IntPtr PolicyHandle,
             IntPtr AccountSid,
             LSA_UNICODE_STRING[] UserRights,
-            long CountOfRights);
+            uint CountOfRights);
 
         [DllImport("advapi32")]
         public static extern void FreeSid(IntPtr pSid);
@@ -205,7 +205,7 @@ namespace iServerExpressUI
         /// </summary>
         /// <param name="status"></param>
         [DllImport("advapi32.dll")]
-        private static extern long LsaNtStatusToWinError(long status);
+        private static extern uint LsaNtStatusToWinError(uint status);
 
         /// <summary>
         ///   <c>LSA_AccessPolicy</c> .
