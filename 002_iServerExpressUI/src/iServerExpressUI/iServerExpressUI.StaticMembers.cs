@@ -4,12 +4,12 @@ namespace iServerExpressUI
 {
     public partial class iServerExpressUI : Form
     {
-        #region Public Methods
+        #region Static Members
 
         public static string currentDir = Application.StartupPath;
         public static string eventlog = "event.log";
         private delegate void FormUpdater(Control control, string text);
 
-            #endregion -----------
+        #endregion
     }
 }
