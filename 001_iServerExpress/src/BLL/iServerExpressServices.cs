@@ -31,36 +31,31 @@ namespace iServerExpress.BLL
                      case "AccessLogByRCDID":
 
                          Content = SendRequestToiGuardPayroll(schema, dtFrom, dtTo, reportType, initClass);
-                         List<AccessLog> oDTALRD = json_serializer.Deserialize<List<AccessLog>>(Content);
-                         returnVal.accessLogList = oDTALRD;
+                         returnVal.accessLogList = json_serializer.Deserialize<List<AccessLog>>(Content);
 
                          break;
 
                      case "AccessLog":
 
                          Content = SendRequestToiGuardPayroll(schema, dtFrom, dtTo, reportType, initClass);
-                         List<AccessLog> oDTAL = json_serializer.Deserialize<List<AccessLog>>(Content);
-                         returnVal.accessLogList = oDTAL;
+                         returnVal.accessLogList = json_serializer.Deserialize<List<AccessLog>>(Content);
 
                          break;
 
                      case "DailyInOut":
 
                          Content = SendRequestToiGuardPayroll(schema, dtFrom, dtTo, reportType, initClass);
-                         List<DailyInOut> oDTDIO = json_serializer.Deserialize<List<DailyInOut>>(Content);
-                         returnVal.dailyInOutList = oDTDIO;
+                         returnVal.dailyInOutList = json_serializer.Deserialize<List<DailyInOut>>(Content);
 
                          break;
 
                      case "AccessLogWithEmployee":
 
                          Content = SendRequestToiGuardPayroll(schema, dtFrom, dtTo, "AccessLog", initClass);
-                         List<AccessLog> oDAL = json_serializer.Deserialize<List<AccessLog>>(Content);
-                         returnVal.accessLogList = oDAL;
+                         returnVal.accessLogList = json_serializer.Deserialize<List<AccessLog>>(Content);
 
                          Content = SendRequestToiGuardPayroll(schema, dtFrom, dtTo, "AccessLogWithEmployee", initClass);
-                         List<EmployeeInfo> oDTE = json_serializer.Deserialize<List<EmployeeInfo>>(Content);
-                         returnVal.employeeList = oDTE;
+                         returnVal.employeeList = json_serializer.Deserialize<List<EmployeeInfo>>(Content);
 
                          break;
 
@@ -250,10 +245,7 @@ namespace iServerExpress.BLL
                     WriteEvent("Service WebReponse fail: " + webExc.Message + " (Inner exc) " + (webExc.InnerException != null ? webExc.InnerException.Message : ""));
                 }
                 JavaScriptSerializer json_serializer = new JavaScriptSerializer();
-                {
-                    List<CranberryStruct> oDT = json_serializer.Deserialize<List<CranberryStruct>>(Content);
-                    returnVal.cranberrySiteList = oDT;
-                }
+                returnVal.cranberrySiteList = json_serializer.Deserialize<List<CranberryStruct>>(Content);
                 
             }
             catch (Exception  ex)

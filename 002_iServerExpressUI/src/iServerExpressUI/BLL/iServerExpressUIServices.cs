@@ -29,26 +29,21 @@ namespace iServerExpressUI.BLL
                 {
                     case "DailyInOut":
                         respFromiGuardPayroll = SendRequestToiGuardPayroll(schema, dtFrom, dtTo, reportType);
-                        List<DailyInOut> dailyInOutList = jsonSerializer.Deserialize<List<DailyInOut>>(respFromiGuardPayroll);
-                        cranberryModel.dailyInOutList = dailyInOutList;
+                        cranberryModel.dailyInOutList = jsonSerializer.Deserialize<List<DailyInOut>>(respFromiGuardPayroll);
                         break;
                     case "AccessLog":
                         respFromiGuardPayroll = SendRequestToiGuardPayroll(schema, dtFrom, dtTo, reportType);
-                        List<AccessLog> accessLogList = jsonSerializer.Deserialize<List<AccessLog>>(respFromiGuardPayroll);
-                        cranberryModel.accessLogList = accessLogList;
+                        cranberryModel.accessLogList = jsonSerializer.Deserialize<List<AccessLog>>(respFromiGuardPayroll);
                         break;
                     case "AccessLogWithEmployee":
                         respFromiGuardPayroll = SendRequestToiGuardPayroll(schema, dtFrom, dtTo, "AccessLog");
-                        List<AccessLog> accessLogList1 = jsonSerializer.Deserialize<List<AccessLog>>(respFromiGuardPayroll);
-                        cranberryModel.accessLogList = accessLogList1;
+                        cranberryModel.accessLogList = jsonSerializer.Deserialize<List<AccessLog>>(respFromiGuardPayroll);
                         respFromiGuardPayroll = SendRequestToiGuardPayroll(schema, dtFrom, dtTo, "AccessLogWithEmployee");
-                        List<EmployeeInfo> employeeList = jsonSerializer.Deserialize<List<EmployeeInfo>>(respFromiGuardPayroll);
-                        cranberryModel.employeeList = employeeList;
+                        cranberryModel.employeeList = jsonSerializer.Deserialize<List<EmployeeInfo>>(respFromiGuardPayroll);
                         break;
                     case "Employee":
                         respFromiGuardPayroll = SendRequestToiGuardPayroll(schema, dtFrom, dtTo, "AccessLogWithEmployee");
-                        List<EmployeeInfo> employeeList1 = jsonSerializer.Deserialize<List<EmployeeInfo>>(respFromiGuardPayroll);
-                        cranberryModel.employeeList = employeeList1;
+                        cranberryModel.employeeList = jsonSerializer.Deserialize<List<EmployeeInfo>>(respFromiGuardPayroll);
                         break;
                     default:
                         break;
@@ -187,9 +182,7 @@ namespace iServerExpressUI.BLL
             }
 
             JavaScriptSerializer jsonSerializer = new JavaScriptSerializer();
-            List<CranberryStruct> itemsList = jsonSerializer.Deserialize<List<CranberryStruct>>(value);
-
-            cranberryModel.cranberrySiteList = itemsList;
+            cranberryModel.cranberrySiteList = jsonSerializer.Deserialize<List<CranberryStruct>>(value);
 
             return cranberryModel;
         }
