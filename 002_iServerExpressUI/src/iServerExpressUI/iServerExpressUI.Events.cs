@@ -135,8 +135,7 @@ namespace iServerExpressUI
 
                         try
                         {
-                            Uri Url1 = new Uri(txtNetworkPath.Text);
-                            uncServerName = Url1.Host;
+                            uncServerName = new Uri(txtNetworkPath.Text).Host;
 
 
                        }
@@ -586,7 +585,7 @@ namespace iServerExpressUI
                 initClass.Password = Encrypt(userPwd);
                 initClass.Location = comBoLocation.Text;
                 initClass.ReportType = rbAccessLog.Checked == true ? "AccessLog" : rbDailyInOut.Checked == true ? "DailyInOut" : "AccessLogWithEmployee";
-                initClass.FixName = rbFixName.Checked == true ? true : false;
+                initClass.FixName = rbFixName.Checked;
                 initClass.NetworkPath = txtNetworkPath.Text;
                 initClass.NetworkDomain = uncServerName;
                 initClass.NetworkLoginID = txtNetworkLoginID.Text;
@@ -628,7 +627,7 @@ namespace iServerExpressUI
         {
 
             bool result = false;
-            bool result1 = false;
+            bool bUserAdmin = false;
 
             try
             {
@@ -637,7 +636,7 @@ namespace iServerExpressUI
                     result = true;
                     if (Thread.CurrentPrincipal.IsInRole("User Admin"))
                     {
-                        result1 = true;
+                        bUserAdmin = true;
                     }
                 }
                 else
@@ -646,17 +645,15 @@ namespace iServerExpressUI
 
 
             }
-            catch (System.Net.WebException webEx)
+            catch (System.Net.WebException)
             {
-
-                string failMessage = webEx.Message;
             }
 
 
 
             if (result)
             {
-                if (result1)
+                if (bUserAdmin)
                     return true;
 
             }
@@ -817,7 +814,6 @@ namespace iServerExpressUI
         {
 
 
-            Random r = new Random();
             if (backgroundWorker1.CancellationPending) { e.Cancel = true; }
 
             if (CheckIsLogin(userID, userPwd))
