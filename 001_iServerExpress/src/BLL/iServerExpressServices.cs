@@ -22,54 +22,47 @@ namespace iServerExpress.BLL
             String Content = "";
             iServerExpressModel returnVal = new iServerExpressModel();
             JavaScriptSerializer json_serializer = new JavaScriptSerializer();
-             json_serializer.MaxJsonLength = Int32.MaxValue;
-             try
-             {
-                 switch (reportType)
-                 {
+            json_serializer.MaxJsonLength = Int32.MaxValue;
+            switch (reportType)
+            {
 
-                     case "AccessLogByRCDID":
+                case "AccessLogByRCDID":
 
-                         Content = SendRequestToiGuardPayroll(schema, dtFrom, dtTo, reportType, initClass);
-                         returnVal.accessLogList = json_serializer.Deserialize<List<AccessLog>>(Content);
+                    Content = SendRequestToiGuardPayroll(schema, dtFrom, dtTo, reportType, initClass);
+                    returnVal.accessLogList = json_serializer.Deserialize<List<AccessLog>>(Content);
 
-                         break;
+                    break;
 
-                     case "AccessLog":
+                case "AccessLog":
 
-                         Content = SendRequestToiGuardPayroll(schema, dtFrom, dtTo, reportType, initClass);
-                         returnVal.accessLogList = json_serializer.Deserialize<List<AccessLog>>(Content);
+                    Content = SendRequestToiGuardPayroll(schema, dtFrom, dtTo, reportType, initClass);
+                    returnVal.accessLogList = json_serializer.Deserialize<List<AccessLog>>(Content);
 
-                         break;
+                    break;
 
-                     case "DailyInOut":
+                case "DailyInOut":
 
-                         Content = SendRequestToiGuardPayroll(schema, dtFrom, dtTo, reportType, initClass);
-                         returnVal.dailyInOutList = json_serializer.Deserialize<List<DailyInOut>>(Content);
+                    Content = SendRequestToiGuardPayroll(schema, dtFrom, dtTo, reportType, initClass);
+                    returnVal.dailyInOutList = json_serializer.Deserialize<List<DailyInOut>>(Content);
 
-                         break;
+                    break;
 
-                     case "AccessLogWithEmployee":
+                case "AccessLogWithEmployee":
 
-                         Content = SendRequestToiGuardPayroll(schema, dtFrom, dtTo, "AccessLog", initClass);
-                         returnVal.accessLogList = json_serializer.Deserialize<List<AccessLog>>(Content);
+                    Content = SendRequestToiGuardPayroll(schema, dtFrom, dtTo, "AccessLog", initClass);
+                    returnVal.accessLogList = json_serializer.Deserialize<List<AccessLog>>(Content);
 
-                         Content = SendRequestToiGuardPayroll(schema, dtFrom, dtTo, "AccessLogWithEmployee", initClass);
-                         returnVal.employeeList = json_serializer.Deserialize<List<EmployeeInfo>>(Content);
+                    Content = SendRequestToiGuardPayroll(schema, dtFrom, dtTo, "AccessLogWithEmployee", initClass);
+                    returnVal.employeeList = json_serializer.Deserialize<List<EmployeeInfo>>(Content);
 
-                         break;
+                    break;
 
-                     case "UpdateCurrentRecordID":
+                case "UpdateCurrentRecordID":
 
-                         Content = SendRequestToiGuardPayroll(schema, dtFrom, dtTo, reportType, initClass, recordID );
-                         break;
-                 }
-             }
-             catch (Exception)
-             {
-                 throw;
-             }
-             return returnVal;
+                    Content = SendRequestToiGuardPayroll(schema, dtFrom, dtTo, reportType, initClass, recordID );
+                    break;
+            }
+            return returnVal;
         }
 
         #region function main help

@@ -23,35 +23,28 @@ namespace iServerExpressUI.BLL
 
             string respFromiGuardPayroll = "";
 
-            try
+            switch (reportType)
             {
-                switch (reportType)
-                {
-                    case "DailyInOut":
-                        respFromiGuardPayroll = SendRequestToiGuardPayroll(schema, dtFrom, dtTo, reportType);
-                        cranberryModel.dailyInOutList = jsonSerializer.Deserialize<List<DailyInOut>>(respFromiGuardPayroll);
-                        break;
-                    case "AccessLog":
-                        respFromiGuardPayroll = SendRequestToiGuardPayroll(schema, dtFrom, dtTo, reportType);
-                        cranberryModel.accessLogList = jsonSerializer.Deserialize<List<AccessLog>>(respFromiGuardPayroll);
-                        break;
-                    case "AccessLogWithEmployee":
-                        respFromiGuardPayroll = SendRequestToiGuardPayroll(schema, dtFrom, dtTo, "AccessLog");
-                        cranberryModel.accessLogList = jsonSerializer.Deserialize<List<AccessLog>>(respFromiGuardPayroll);
-                        respFromiGuardPayroll = SendRequestToiGuardPayroll(schema, dtFrom, dtTo, "AccessLogWithEmployee");
-                        cranberryModel.employeeList = jsonSerializer.Deserialize<List<EmployeeInfo>>(respFromiGuardPayroll);
-                        break;
-                    case "Employee":
-                        respFromiGuardPayroll = SendRequestToiGuardPayroll(schema, dtFrom, dtTo, "AccessLogWithEmployee");
-                        cranberryModel.employeeList = jsonSerializer.Deserialize<List<EmployeeInfo>>(respFromiGuardPayroll);
-                        break;
-                    default:
-                        break;
-                }
-            }
-            catch (Exception)
-            {
-                throw;
+                case "DailyInOut":
+                    respFromiGuardPayroll = SendRequestToiGuardPayroll(schema, dtFrom, dtTo, reportType);
+                    cranberryModel.dailyInOutList = jsonSerializer.Deserialize<List<DailyInOut>>(respFromiGuardPayroll);
+                    break;
+                case "AccessLog":
+                    respFromiGuardPayroll = SendRequestToiGuardPayroll(schema, dtFrom, dtTo, reportType);
+                    cranberryModel.accessLogList = jsonSerializer.Deserialize<List<AccessLog>>(respFromiGuardPayroll);
+                    break;
+                case "AccessLogWithEmployee":
+                    respFromiGuardPayroll = SendRequestToiGuardPayroll(schema, dtFrom, dtTo, "AccessLog");
+                    cranberryModel.accessLogList = jsonSerializer.Deserialize<List<AccessLog>>(respFromiGuardPayroll);
+                    respFromiGuardPayroll = SendRequestToiGuardPayroll(schema, dtFrom, dtTo, "AccessLogWithEmployee");
+                    cranberryModel.employeeList = jsonSerializer.Deserialize<List<EmployeeInfo>>(respFromiGuardPayroll);
+                    break;
+                case "Employee":
+                    respFromiGuardPayroll = SendRequestToiGuardPayroll(schema, dtFrom, dtTo, "AccessLogWithEmployee");
+                    cranberryModel.employeeList = jsonSerializer.Deserialize<List<EmployeeInfo>>(respFromiGuardPayroll);
+                    break;
+                default:
+                    break;
             }
 
             return cranberryModel;
